@@ -21,7 +21,9 @@ namespace DAQCardSelector
         {
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
+#if NET
             Application.SetHighDpiMode(HighDpiMode.SystemAware);
+#endif
         }
     }
 }
