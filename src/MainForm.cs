@@ -89,7 +89,7 @@ namespace DAQCardSelector
 
 
 
-            // === Load embedded icon properly ===
+            // Embedded icon
             try
             {
                 var assembly = Assembly.GetExecutingAssembly();
